@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class Tests {
+
+	private StringWriter output = new StringWriter();
+
+	public Tests(){
+		Console.SetOut(output);
+		Application.platform = RuntimePlatform.LinuxPlayer;
+	}
+
+	private static GameObject Controller(string name, string key){
+		GameObject gameObject = new GameObject(name);
+		gameObject.AddComponent<PluginController>().SetKey(key);
+		return gameObject;
+	}
+
+	[Fact]
+	public void OneControllerStaysAcrossScenes(){
+		GameObject first = Controller("scene1", "K"), second = Controller("scene2", "K");
+		first.SendMessage("Awake");
+		second.SendMessage("Awake");
+		Assert.NotEqual("scene1", first.name);
+		Assert.Same(first, GameObject.Find(first.name));
+		Assert.Null(GameObject.Find("scene2"));
+		UnityEngine.Object.Destroy(first);
+	}
+
+	[Fact]
+	public void StartOutsideAndroidLogsEmptyKey(){
+		Controller("plugin", "").SendMessage("Start");
+		Assert.Contains("apiKey is empty", output.ToString());
+		Assert.DoesNotContain("is ON", output.ToString());
+	}
+
+	[Fact]
+	public void BridgeOutsideAndroidFallsBack(){
+		Assert.True(OSHookBridge.isOnline());
+		Assert.StartsWith("System.Exception", OSHookBridge.getUrl());
+		Assert.Equal(-1, OSHookBridge.getBundleVersion());
+		string logged = output.ToString();
+		OSHookBridge.TryToShowBanner();
+		Assert.Equal(logged, output.ToString());
+	}
+}
