@@ -46,7 +46,7 @@ public class OSHookBridge {
 		}
 		catch(System.Exception)
 		{
-			Debug.LogError("dont get url");
+			Debug.LogError("dont get bundle version");
 			// -1 marks a failed lookup.
 			result = -1;
 		}

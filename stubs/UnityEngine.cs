@@ -11,15 +11,15 @@ namespace UnityEngine {
 			GameObject.scene.Remove(obj as GameObject);
 		}
 
-		// Only one scene is ever loaded here, so there is nothing to keep the object from.
+		// Only one scene is ever loaded here: nothing to do.
 		public static void DontDestroyOnLoad(Object target){
 		}
 	}
 
 	public class GameObject : Object {
 
-		internal static List<GameObject> scene = new List<GameObject>();
-		private List<MonoBehaviour> components = new List<MonoBehaviour>();
+		internal static List<GameObject> scene = new();
+		private List<MonoBehaviour> components = new();
 		public string name;
 
 		public GameObject(string name){
@@ -42,7 +42,7 @@ namespace UnityEngine {
 			foreach (MonoBehaviour component in components)
 			{
 				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				method?.Invoke(component, method.GetParameters().Length == 0 ? null : new[] { value });
+				method?.Invoke(component, value == null ? null : new[] { value });
 			}
 		}
 	}
@@ -68,7 +68,6 @@ namespace UnityEngine {
 
 		public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
 
-		// Prints the URL; nothing is opened.
 		public static void OpenURL(string url){
 			Console.WriteLine("OpenURL " + url);
 		}

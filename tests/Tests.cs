@@ -26,7 +26,7 @@ public class Tests {
 		Assert.NotEqual("scene1", first.name);
 		Assert.Same(first, GameObject.Find(first.name));
 		Assert.Null(GameObject.Find("scene2"));
-		UnityEngine.Object.Destroy(first);
+		GameObject.Destroy(first);
 	}
 
 	[Fact]
@@ -44,5 +44,36 @@ public class Tests {
 		string logged = output.ToString();
 		OSHookBridge.TryToShowBanner();
 		Assert.Equal(logged, output.ToString());
+	}
+
+	[Fact]
+	public void StartOnAndroidSendsKey(){
+		Application.platform = RuntimePlatform.Android;
+		Controller("plugin", "K").SendMessage("Start");
+		Assert.Equal("K", AndroidJavaClass.apiKey);
+		Assert.Contains("is ON", output.ToString());
+		Controller("plugin", "").SendMessage("Start");
+		Assert.Equal("", AndroidJavaClass.apiKey);
+		Assert.Contains("apiKey is empty", output.ToString());
+	}
+
+	[Fact]
+	public void ShareToTwitterThroughUnityMessage(){
+		Application.platform = RuntimePlatform.Android;
+		Controller("share", "K");
+		OSHookBridge.SendUnityMessage("share", "ShareToTwitter", "a b&c");
+		Assert.Contains("OpenURL http://twitter.com/intent/tweet?text=a%20b%26c&lang=en", output.ToString());
+	}
+
+	[Fact]
+	public void BridgeOnAndroidReturnsSdkAnswers(){
+		Application.platform = RuntimePlatform.Android;
+		AndroidJavaClass.url = "http://app";
+		AndroidJavaClass.bundleVersion = 7;
+		Assert.Equal("http://app", OSHookBridge.getUrl());
+		Assert.Equal(7, OSHookBridge.getBundleVersion());
+		Assert.True(OSHookBridge.ReturnBool());
+		OSHookBridge.TryToShowBanner();
+		Assert.Contains("banner shown", output.ToString());
 	}
 }
