@@ -42,7 +42,7 @@ namespace UnityEngine {
 			foreach (MonoBehaviour component in components)
 			{
 				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				method?.Invoke(component, value == null ? null : new[] { value });
+				method?.Invoke(component, method.GetParameters().Length == 0 ? null : new[] { value });
 			}
 		}
 	}
