@@ -28,11 +28,11 @@ public class OSHookBridge {
 			AndroidJavaClass appsgeyserSDKClass = new AndroidJavaClass("com.appsgeyser.sdk.AppsgeyserSDK");
 			result = appsgeyserSDKClass.CallStatic<string>("getURL");	
 		}
-		catch(System.Exception exc)
+		catch(System.Exception)
 		{
 			Debug.LogError("dont get url");
-			// On failure the exception text is returned in place of the URL.
-			result = exc.ToString();
+			// null marks a failed lookup.
+			result = null;
 		}
 		return result;
 	}

@@ -39,7 +39,7 @@ public class Tests {
 	[Fact]
 	public void BridgeOutsideAndroidFallsBack(){
 		Assert.True(OSHookBridge.isOnline());
-		Assert.StartsWith("System.Exception", OSHookBridge.getUrl());
+		Assert.Null(OSHookBridge.getUrl());
 		Assert.Equal(-1, OSHookBridge.getBundleVersion());
 		string logged = output.ToString();
 		OSHookBridge.TryToShowBanner();
