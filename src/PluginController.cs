@@ -35,7 +35,7 @@ public class PluginController : MonoBehaviour {
 		try
 		{
 			// An empty or null key is logged above but still sent.
-			bool result = OSHookBridge.SendApiKey(apiKey);
+			OSHookBridge.SendApiKey(apiKey);
 			Debug.Log("Appsgeyser SDK is ON");	
 	
 		}
