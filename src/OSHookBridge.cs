@@ -54,14 +54,14 @@ public class OSHookBridge {
 	}
 
 	public static bool ReturnBool(){
-		AndroidJavaClass appsgeyserSDKClass = new AndroidJavaClass("com.appsgeyser.sdk.StringUtils");
-		return appsgeyserSDKClass.CallStatic<bool>("isNotNullOrEmptyString", "sdfsd");
+		AndroidJavaClass stringUtilsClass = new AndroidJavaClass("com.appsgeyser.sdk.StringUtils");
+		return stringUtilsClass.CallStatic<bool>("isNotNullOrEmptyString", "sdfsd");
 
 	}
 		
 	public static void SendUnityMessage(string objectName , string methodName , string parametrText ){
-		AndroidJavaClass appsgeyserSDKClass = new AndroidJavaClass("com.appsgeyser.player.Bridge");
-		appsgeyserSDKClass.CallStatic("SendUnityMessage",objectName,methodName,parametrText);
+		AndroidJavaClass bridgeClass = new AndroidJavaClass("com.appsgeyser.player.Bridge");
+		bridgeClass.CallStatic("SendUnityMessage",objectName,methodName,parametrText);
 	}
 
 	public static bool SendApiKey(string apiKey){
